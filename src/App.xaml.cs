@@ -1,0 +1,13 @@
+using Xamarin.Forms;
+
+namespace _3DPrintingCostCalculator.Xamarin
+{
+    public partial class App : Application
+    {
+        public App()
+        {
+            InitializeComponent();
+            MainPage = new MainPage();
+        }
+    }
+}
